@@ -30,7 +30,7 @@ namespace DSSI
         {
             // Removes only patches under the "dssi" id; the null check covers Dispose running
             // before Initialize.
-            harmony?.UnpatchSelf();
+            harmony?.UnpatchAll(harmony.Id);
             harmony = null;
         }
 
